@@ -1,0 +1,89 @@
+using UnityEngine;
+using System.IO;
+using System.Net; 
+
+[System.Serializable]
+public class ortala : MonoBehaviour
+{
+    public GameObject resim;
+    public GameObject indir;
+    public GameObject kapat;
+
+    public GUIText baslik;
+    public GUIText loading;
+    /// <summary>
+    /// The connection test blocks Start until the request succeeds or fails.
+    /// </summary>
+    void Start()
+    {
+        // Any exception while opening the test page counts as offline and leaves for anasayfaa, so
+        // the panel is never shown.
+        if (!CheckForInternetConnection())
+        {
+            Application.LoadLevel("anasayfaa");
+        }
+        else
+        {
+            loading.enabled = false;
+            resim.active = true;
+            indir.active = true;
+            kapat.active = true;
+            baslik.enabled = true;
+        }
+    }
+    public bool CheckForInternetConnection()
+    {
+        // Both start null so finally disposes only what was created.
+        WebClient client = null;
+        Stream stream = null;
+        try
+        {
+            client = new WebClient();
+            stream = client.OpenRead("http://www.google.com");
+            return true;
+        }
+        catch (System.Exception)
+        {
+            return false;
+        }
+        finally
+        {
+            if (client != null) client.Dispose();
+            if (stream != null) stream.Dispose();
+        }
+    }
+    // Update is called once per frame
+    void Update()
+    {
+        // Centring reads the inset size left by the previous frame, because the width and height
+        // are set after it.
+        var position = Screen.width / 2 - resim.GetComponent<GUITexture>().pixelInset.width / 2;
+        Rect inset = resim.GetComponent<GUITexture>().pixelInset;
+        inset.x = position;
+        resim.GetComponent<GUITexture>().pixelInset = inset;
+        var position2 = Screen.height / 2 - resim.GetComponent<GUITexture>().pixelInset.height / 2 + 10;
+        inset = resim.GetComponent<GUITexture>().pixelInset;
+        inset.y = position2;
+        resim.GetComponent<GUITexture>().pixelInset = inset;
+        // The panel is scaled to the screen: on 800x480 it is about 571 wide and 300 high.
+        var positionis = Screen.width / 1.4f ;
+        inset = resim.GetComponent<GUITexture>().pixelInset;
+        inset.width = positionis;
+        resim.GetComponent<GUITexture>().pixelInset = inset;
+        var positionir = Screen.height / 1.6f;
+        inset = resim.GetComponent<GUITexture>().pixelInset;
+        inset.height = positionir;
+        resim.GetComponent<GUITexture>().pixelInset = inset;
+        // indir ends 10 px left of centre and kapat starts 10 px right of it, so the two buttons
+        // flank the midline.
+        var positional = Screen.width / 2 - (10 + indir.GetComponent<GUITexture>().pixelInset.width);
+        Rect indirInset = indir.GetComponent<GUITexture>().pixelInset;
+        indirInset.x = positional;
+        indir.GetComponent<GUITexture>().pixelInset = indirInset;
+        var positioniy = Screen.width / 2   +10;
+        Rect kapatInset = kapat.GetComponent<GUITexture>().pixelInset;
+        kapatInset.x = positioniy;
+        kapat.GetComponent<GUITexture>().pixelInset = kapatInset;
+
+    }
+}
