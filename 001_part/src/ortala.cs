@@ -11,6 +11,8 @@ public class ortala : MonoBehaviour
 
     public GUIText baslik;
     public GUIText loading;
+    // The page whose answer counts as being online.
+    public string adres = "http://www.google.com";
     /// <summary>
     /// The connection test blocks Start until the request succeeds or fails.
     /// </summary>
@@ -39,7 +41,7 @@ public class ortala : MonoBehaviour
         try
         {
             client = new WebClient();
-            stream = client.OpenRead("http://www.google.com");
+            stream = client.OpenRead(adres);
             return true;
         }
         catch (System.Exception)
