@@ -44,7 +44,7 @@ namespace UnityEngine
 
     public struct Color
     {
-        public float r, g, b, a;
+        public float a;
         public static Color clear => new Color();
         public static Color black => new Color { a = 1 };
     }
