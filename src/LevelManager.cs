@@ -111,64 +111,64 @@ public class LevelManager : MonoBehaviour
 		{
 			// Star keys are one-based, so level id 1 writes "level1star"; ids above 15 write no
 			// star key.
-			int shit = lvlId - 1;
-			if (shit == 0)
+			int levelIndex = lvlId - 1;
+			if (levelIndex == 0)
 			{
 				PlayerPrefs.SetString("level1star", "3");
 			}
-			else if (shit == 1)
+			else if (levelIndex == 1)
 			{
 				PlayerPrefs.SetString("level2star", "3");
 			}
-			else if (shit == 2)
+			else if (levelIndex == 2)
 			{
 				PlayerPrefs.SetString("level3star", "3");
 			}
-			else if (shit == 3)
+			else if (levelIndex == 3)
 			{
 				PlayerPrefs.SetString("level4star", "3");
 			}
-			else if (shit == 4)
+			else if (levelIndex == 4)
 			{
 				PlayerPrefs.SetString("level5star", "3");
 			}
-			else if (shit == 5)
+			else if (levelIndex == 5)
 			{
 				PlayerPrefs.SetString("level6star", "3");
 			}
-			else if (shit == 6)
+			else if (levelIndex == 6)
 			{
 				PlayerPrefs.SetString("level7star", "3");
 			}
-			else if (shit == 7)
+			else if (levelIndex == 7)
 			{
 				PlayerPrefs.SetString("level8star", "3");
 			}
-			else if (shit == 8)
+			else if (levelIndex == 8)
 			{
 				PlayerPrefs.SetString("level9star", "3");
 			}
-			else if (shit == 9)
+			else if (levelIndex == 9)
 			{
 				PlayerPrefs.SetString("level10star", "3");
 			}
-			else if (shit == 10)
+			else if (levelIndex == 10)
 			{
 				PlayerPrefs.SetString("level11star", "3");
 			}
-			else if (shit == 11)
+			else if (levelIndex == 11)
 			{
 				PlayerPrefs.SetString("level12star", "3");
 			}
-			else if (shit == 12)
+			else if (levelIndex == 12)
 			{
 				PlayerPrefs.SetString("level13star", "3");
 			}
-			else if (shit == 13)
+			else if (levelIndex == 13)
 			{
 				PlayerPrefs.SetString("level14star", "3");
 			}
-			else if (shit == 14)
+			else if (levelIndex == 14)
 			{
 				PlayerPrefs.SetString("level15star", "3");
 			}
@@ -193,64 +193,64 @@ public class LevelManager : MonoBehaviour
 		}
 		else if (time >= timeFor2Stars)
 		{
-			int shit2 = lvlId - 1;
-			if (shit2 == 0)
+			int levelIndex = lvlId - 1;
+			if (levelIndex == 0)
 			{
 				PlayerPrefs.SetString("level1star", "2");
 			}
-			else if (shit2 == 1)
+			else if (levelIndex == 1)
 			{
 				PlayerPrefs.SetString("level2star", "2");
 			}
-			else if (shit2 == 2)
+			else if (levelIndex == 2)
 			{
 				PlayerPrefs.SetString("level3star", "2");
 			}
-			else if (shit2 == 3)
+			else if (levelIndex == 3)
 			{
 				PlayerPrefs.SetString("level4star", "2");
 			}
-			else if (shit2 == 4)
+			else if (levelIndex == 4)
 			{
 				PlayerPrefs.SetString("level5star", "2");
 			}
-			else if (shit2 == 5)
+			else if (levelIndex == 5)
 			{
 				PlayerPrefs.SetString("level6star", "2");
 			}
-			else if (shit2 == 6)
+			else if (levelIndex == 6)
 			{
 				PlayerPrefs.SetString("level7star", "2");
 			}
-			else if (shit2 == 7)
+			else if (levelIndex == 7)
 			{
 				PlayerPrefs.SetString("level8star", "2");
 			}
-			else if (shit2 == 8)
+			else if (levelIndex == 8)
 			{
 				PlayerPrefs.SetString("level9star", "2");
 			}
-			else if (shit2 == 9)
+			else if (levelIndex == 9)
 			{
 				PlayerPrefs.SetString("level10star", "2");
 			}
-			else if (shit2 == 10)
+			else if (levelIndex == 10)
 			{
 				PlayerPrefs.SetString("level11star", "2");
 			}
-			else if (shit2 == 11)
+			else if (levelIndex == 11)
 			{
 				PlayerPrefs.SetString("level12star", "2");
 			}
-			else if (shit2 == 12)
+			else if (levelIndex == 12)
 			{
 				PlayerPrefs.SetString("level13star", "2");
 			}
-			else if (shit2 == 13)
+			else if (levelIndex == 13)
 			{
 				PlayerPrefs.SetString("level14star", "2");
 			}
-			else if (shit2 == 14)
+			else if (levelIndex == 14)
 			{
 				PlayerPrefs.SetString("level15star", "2");
 			}
@@ -275,64 +275,64 @@ public class LevelManager : MonoBehaviour
 		}
 		else
 		{
-			int shit3 = lvlId - 1;
-			if (shit3 == 0)
+			int levelIndex = lvlId - 1;
+			if (levelIndex == 0)
 			{
 				PlayerPrefs.SetString("level1star", "1");
 			}
-			else if (shit3 == 1)
+			else if (levelIndex == 1)
 			{
 				PlayerPrefs.SetString("level2star", "1");
 			}
-			else if (shit3 == 2)
+			else if (levelIndex == 2)
 			{
 				PlayerPrefs.SetString("level3star", "1");
 			}
-			else if (shit3 == 3)
+			else if (levelIndex == 3)
 			{
 				PlayerPrefs.SetString("level4star", "1");
 			}
-			else if (shit3 == 4)
+			else if (levelIndex == 4)
 			{
 				PlayerPrefs.SetString("level5star", "1");
 			}
-			else if (shit3 == 5)
+			else if (levelIndex == 5)
 			{
 				PlayerPrefs.SetString("level6star", "1");
 			}
-			else if (shit3 == 6)
+			else if (levelIndex == 6)
 			{
 				PlayerPrefs.SetString("level7star", "1");
 			}
-			else if (shit3 == 7)
+			else if (levelIndex == 7)
 			{
 				PlayerPrefs.SetString("level8star", "1");
 			}
-			else if (shit3 == 8)
+			else if (levelIndex == 8)
 			{
 				PlayerPrefs.SetString("level9star", "1");
 			}
-			else if (shit3 == 9)
+			else if (levelIndex == 9)
 			{
 				PlayerPrefs.SetString("level10star", "1");
 			}
-			else if (shit3 == 10)
+			else if (levelIndex == 10)
 			{
 				PlayerPrefs.SetString("level11star", "1");
 			}
-			else if (shit3 == 11)
+			else if (levelIndex == 11)
 			{
 				PlayerPrefs.SetString("level12star", "1");
 			}
-			else if (shit3 == 12)
+			else if (levelIndex == 12)
 			{
 				PlayerPrefs.SetString("level13star", "1");
 			}
-			else if (shit3 == 13)
+			else if (levelIndex == 13)
 			{
 				PlayerPrefs.SetString("level14star", "1");
 			}
-			else if (shit3 == 14)
+			else if (levelIndex == 14)
 			{
 				PlayerPrefs.SetString("level15star", "1");
 			}
@@ -381,8 +381,8 @@ public class LevelManager : MonoBehaviour
 		}
 		else
 		{
-			// lvl equals the id of the level just won, so winning level 2 writes the "level2" key,
-			// not "level3"; ids outside 0 to 14 write nothing.
+			// lvl equals the id of the level just won and the key unlocks the next one, so winning
+			// level 2 writes the "level3" key; ids outside 0 to 14 write nothing.
 			int lvl = LevelManager.nextLevel - 1;
 			if (lvl == 0)
 			{
@@ -524,18 +524,8 @@ public class LevelManager : MonoBehaviour
 	/// </summary>
 	public virtual string LevelId(string name)
 	{
-		char[] separators = new char[] { "_"[0] };
-		string[] data = name.Split(separators);
+		string[] data = name.Split('_');
 		return data[1];
-	}
-
-	static LevelManager()
-	{
-	}
-
-	public LevelManager()
-	{
-		this.time = 30;
 	}
 
 	public virtual void Main()
