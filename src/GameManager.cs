@@ -29,7 +29,6 @@ public class GameManager : UnityEngine.MonoBehaviour
 
     public void OnGUI()
     {
-        bool boool = true;
         float fontsize = 25;
         //Setup the font size so it scales for any screen size
         float setfontsize = fontsize * (UnityEngine.Screen.width/800.0f);
@@ -38,7 +37,7 @@ public class GameManager : UnityEngine.MonoBehaviour
         UnityEngine.GUI.skin.label.fontSize = (int)(setfontsize);
         UnityEngine.GUI.skin.box.fontSize = (int)(setfontsize);
 
-        if (karar == boool)
+        if (karar)
             UnityEngine.Application.LoadLevel("anasayfa");
 
     }

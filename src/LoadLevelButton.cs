@@ -54,18 +54,16 @@ public class LoadLevelButton : UnityEngine.MonoBehaviour
     {
         if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.Android || UnityEngine.Application.platform == UnityEngine.RuntimePlatform.IPhonePlayer)
         {
-            int i=0;
             UnityEngine.Touch[] myTouches = UnityEngine.Input.touches;
-            for (int __touch1 = 0; __touch1 < myTouches.Length; __touch1 ++) {
-                 UnityEngine.Touch touch = myTouches[__touch1]; {
+            for (int index = 0; index < myTouches.Length; index ++) {
+                 UnityEngine.Touch touch = myTouches[index]; {
             	    // Only the Began phase counts, so a held finger triggers one load, not one per
             	    // frame.
-            	    if (GetComponent<UnityEngine.GUITexture>().HitTest((UnityEngine.Vector3) touch.position) && touch.phase == UnityEngine.TouchPhase.Began && nivelDesbloqueado)
+            	    if (GetComponent<UnityEngine.GUITexture>().HitTest(touch.position) && touch.phase == UnityEngine.TouchPhase.Began && nivelDesbloqueado)
                     {
                         CargarNivel(levelToLoad.ToString());
                     }
                 }
-            	i++;
             }
         }
         else

@@ -40,9 +40,8 @@ public class anasayfa  : MonoBehaviour  {
 		}
 		// Only touches are read, so buttons never respond on other platforms.
 		if(Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer){
-			int i=0;
 			Touch [] myTouches = Input.touches;
-			for(i = 0; i<((System.Array)myTouches).Length; i++){
+			for(int i = 0; i<myTouches.Length; i++){
 				if (img_start.HitTest(myTouches[i].position) == true){
 					// Acting only on Began fires once per tap, not every frame a finger stays
 					// down.

@@ -7,7 +7,7 @@ public class arabacarpma : UnityEngine.MonoBehaviour
     public void OnTriggerEnter(UnityEngine.Collider other)
     {
         // The gameEnded check keeps Win from firing after the level has already ended.
-        if (((UnityEngine.Object)other).name == "WinPoint" && !LevelManager.gameEnded)
+        if (other.name == "WinPoint" && !LevelManager.gameEnded)
         {
             levelManager.Win();
         }
@@ -17,7 +17,7 @@ public class arabacarpma : UnityEngine.MonoBehaviour
     {
         // Any collider not named here counts as a crash. Names compare case-sensitively, so
         // "collider" and "Collider" are listed separately.
-        if (((UnityEngine.Object)collision.collider).name != "Colliders" && ((UnityEngine.Object)collision.collider).name != "FuelTank" && ((UnityEngine.Object)collision.collider).name != "Plane" && ((UnityEngine.Object)collision.collider).name != "Ground" && ((UnityEngine.Object)collision.collider).name != "arabaengel" && ((UnityEngine.Object)collision.collider).name != "collider" && ((UnityEngine.Object)collision.collider).name != "Collider" && !LevelManager.gameEnded)
+        if (collision.collider.name != "Colliders" && collision.collider.name != "FuelTank" && collision.collider.name != "Plane" && collision.collider.name != "Ground" && collision.collider.name != "arabaengel" && collision.collider.name != "collider" && collision.collider.name != "Collider" && !LevelManager.gameEnded)
         {
             levelManager.GameOver("Crashed x!!");
         }

@@ -15,7 +15,7 @@ public class girissayfasi : MonoBehaviour
         // touches.
         if (Application.platform == RuntimePlatform.WindowsEditor)
         {
-            if (Input.GetMouseButtonDown(0) && ((GUIElement)this.GetComponent<GUITexture>()).HitTest(Input.mousePosition))
+            if (Input.GetMouseButtonDown(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition))
             {
 
 
@@ -54,7 +54,7 @@ public class girissayfasi : MonoBehaviour
             {
                 // Requiring TouchPhase.Began makes a held finger trigger only once, on the frame
                 // it lands.
-                if (((GUIElement)this.GetComponent<GUITexture>()).HitTest(Input.touches[i].position) && Input.touches[i].phase == TouchPhase.Began)
+                if (GetComponent<GUITexture>().HitTest(Input.touches[i].position) && Input.touches[i].phase == TouchPhase.Began)
                 {
 
 

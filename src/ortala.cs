@@ -59,32 +59,26 @@ public class ortala : MonoBehaviour
     {
         // Centring reads the inset size left by the previous frame, because the width and height
         // are set after it.
-        var position = Screen.width / 2 - resim.GetComponent<GUITexture>().pixelInset.width / 2;
         Rect inset = resim.GetComponent<GUITexture>().pixelInset;
-        inset.x = position;
+        inset.x = Screen.width / 2 - inset.width / 2;
         resim.GetComponent<GUITexture>().pixelInset = inset;
-        var position2 = Screen.height / 2 - resim.GetComponent<GUITexture>().pixelInset.height / 2 + 10;
         inset = resim.GetComponent<GUITexture>().pixelInset;
-        inset.y = position2;
+        inset.y = Screen.height / 2 - inset.height / 2 + 10;
         resim.GetComponent<GUITexture>().pixelInset = inset;
         // The panel is scaled to the screen: on 800x480 it is about 571 wide and 300 high.
-        var positionis = Screen.width / 1.4f ;
         inset = resim.GetComponent<GUITexture>().pixelInset;
-        inset.width = positionis;
+        inset.width = Screen.width / 1.4f;
         resim.GetComponent<GUITexture>().pixelInset = inset;
-        var positionir = Screen.height / 1.6f;
         inset = resim.GetComponent<GUITexture>().pixelInset;
-        inset.height = positionir;
+        inset.height = Screen.height / 1.6f;
         resim.GetComponent<GUITexture>().pixelInset = inset;
         // indir ends 10 px left of centre and kapat starts 10 px right of it, so the two buttons
         // flank the midline.
-        var positional = Screen.width / 2 - (10 + indir.GetComponent<GUITexture>().pixelInset.width);
         Rect indirInset = indir.GetComponent<GUITexture>().pixelInset;
-        indirInset.x = positional;
+        indirInset.x = Screen.width / 2 - (10 + indirInset.width);
         indir.GetComponent<GUITexture>().pixelInset = indirInset;
-        var positioniy = Screen.width / 2   +10;
         Rect kapatInset = kapat.GetComponent<GUITexture>().pixelInset;
-        kapatInset.x = positioniy;
+        kapatInset.x = Screen.width / 2 + 10;
         kapat.GetComponent<GUITexture>().pixelInset = kapatInset;
 
     }
