@@ -11,8 +11,6 @@ public class Barrier : MonoBehaviour
 
     string barrierState = "down";
 
-    bool gameEnded;
-
     void Update()
     {
         // StartCoroutine runs BarrierUp up to its first yield at once, so waiting is already true

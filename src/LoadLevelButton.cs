@@ -5,7 +5,6 @@ public class LoadLevelButton : UnityEngine.MonoBehaviour
     public int levelToLoad;
     public System.String levelToLoad_name;
     public System.String levelToLoad_star;
-    private GameManager gameManagerScript;
     private UnityEngine.GUITexture levelStars;
     public bool nivelDesbloqueado;
     public System.String levelReached = "unlocked";
